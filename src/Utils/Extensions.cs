@@ -1,10 +1,7 @@
-using System.Fx;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using System.Xml.Serialization;
-using Microsoft.Phone.Controls;
 
 namespace Microsoft.ISVApps.Common.Utils
 {
@@ -19,5 +16,14 @@ namespace Microsoft.ISVApps.Common.Utils
             return (T)self[key];
         }
 
+        /// <summary>
+        /// Reads each key from the resources of the application that is current when this is
+        /// called. Throws when there is no current application.
+        /// </summary>
+        public static ResourceAdapter<T> GetDefaultResourceAdapter<T>()
+        {
+            var resources = Application.Current.Resources;
+            return key => resources.Val<T>(key);
+        }
     }
 }

@@ -1,0 +1,56 @@
+// Stand-in for the phone's System.Windows.Controls: the elements that the library's .xaml files
+// use, and the reading of those files that the phone's XAML build does for each control.
+using System.Reflection;
+using System.Xml.Linq;
+
+namespace System.Windows.Controls
+{
+    public class UserControl : FrameworkElement
+    {
+        const string XamlNamespace = "http://schemas.microsoft.com/winfx/2006/xaml";
+
+        /// <summary>
+        /// Builds the element tree of the control's embedded .xaml, named after its x:Class.
+        /// </summary>
+        protected void InitializeComponent()
+        {
+            using (var stream = GetType().Assembly.GetManifestResourceStream(GetType().FullName + ".xaml"))
+                Read(XElement.Load(stream), this);
+        }
+
+        void Read(XElement xaml, FrameworkElement element)
+        {
+            foreach (var attribute in xaml.Attributes())
+            {
+                var name = attribute.Name;
+                var value = attribute.Value;
+                if (attribute.IsNamespaceDeclaration || name == XName.Get("Class", XamlNamespace))
+                    continue;
+                if (name == XName.Get("Name", XamlNamespace))
+                {
+                    element.Name = value;
+                    continue;
+                }
+                var handledEvent = element.GetType().GetEvent(name.LocalName);
+                if (handledEvent != null)
+                {
+                    var method = GetType().GetMethod(value, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    handledEvent.AddEventHandler(element, Delegate.CreateDelegate(handledEvent.EventHandlerType, this, method));
+                    continue;
+                }
+                element.GetType().GetProperty(name.LocalName).SetValue(element, value);
+            }
+            foreach (var child in xaml.Elements())
+            {
+                var type = Type.GetType(typeof(UserControl).Namespace + "." + child.Name.LocalName, true);
+                var childElement = (FrameworkElement)Activator.CreateInstance(type);
+                element.Children.Add(childElement);
+                Read(child, childElement);
+            }
+        }
+    }
+
+    public class Grid : FrameworkElement
+    {
+    }
+}

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using Microsoft.ISVApps.Common.Controls;
 using Microsoft.ISVApps.Common.ViewModels;
 
 namespace Example
@@ -25,6 +26,10 @@ namespace Example
 
             var feed = new Feed { FeedUrl = "http://harbour-bakery.example/news/rye" };
             feed.GoToUrl.Execute(feed.FeedUrl);
+
+            var contact = new ContactActions();
+            foreach (var button in new[] { "CallButton", "MailButton", "MapsButton", "SaveButton" })
+                ((FrameworkElement)contact.FindName(button)).RaiseTap();
         }
     }
 }

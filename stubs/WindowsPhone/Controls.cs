@@ -53,4 +53,13 @@ namespace System.Windows.Controls
     public class Grid : FrameworkElement
     {
     }
+
+    public class StackPanel : FrameworkElement
+    {
+    }
+
+    public class Button : FrameworkElement
+    {
+        public object Content { get; set; }
+    }
 }

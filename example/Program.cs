@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Controls;
 using Microsoft.ISVApps.Common.Controls;
 using Microsoft.ISVApps.Common.ViewModels;
 
@@ -30,6 +31,13 @@ namespace Example
             var contact = new ContactActions();
             foreach (var button in new[] { "CallButton", "MailButton", "MapsButton", "SaveButton" })
                 ((FrameworkElement)contact.FindName(button)).RaiseTap();
+
+            var menu = new JumpListViewModel();
+            foreach (var title in new[] { "Breads", "Cakes", "Pastries" })
+                menu.Items.Add(new JumpListItem { JumpTitle = title });
+            var jumpList = new JumpList { DataContext = menu };
+            jumpList.SelectionChanged += (sender, e) => Console.WriteLine("Chosen: " + e.Selection.JumpTitle);
+            ((ListBox)jumpList.FindName("Jumps")).SelectedItem = menu.Items[1];
         }
     }
 }

@@ -8,14 +8,19 @@ namespace Microsoft.ISVApps.Common.Controls
     public partial class JumpList : UserControl
     {
         /// <summary>
-        /// Never raised by the code in this class; subscribers receive nothing until something
-        /// invokes it.
+        /// Raised with the entry that was chosen in the list.
         /// </summary>
         public event EventHandler<JumpListEventArgs> SelectionChanged;
 
         public JumpList()
         {
             InitializeComponent();
+        }
+
+        private void Jumps_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (SelectionChanged != null)
+                SelectionChanged(this, new JumpListEventArgs { Selection = ((ListBox)sender).SelectedItem as JumpListItem });
         }
     }
 }

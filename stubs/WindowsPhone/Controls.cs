@@ -1,5 +1,7 @@
 // Stand-in for the phone's System.Windows.Controls: the elements that the library's .xaml files
 // use, and the reading of those files that the phone's XAML build does for each control.
+using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Xml.Linq;
 
@@ -38,12 +40,17 @@ namespace System.Windows.Controls
                     handledEvent.AddEventHandler(element, Delegate.CreateDelegate(handledEvent.EventHandlerType, this, method));
                     continue;
                 }
-                element.GetType().GetProperty(name.LocalName).SetValue(element, value);
+                var property = element.GetType().GetProperty(name.LocalName);
+                if (value.StartsWith("{Binding ") && value.EndsWith("}"))
+                    element.Bindings.Add(new KeyValuePair<PropertyInfo, string>(property, value.Substring(9, value.Length - 10).Trim()));
+                else
+                    property.SetValue(element, value);
             }
             foreach (var child in xaml.Elements())
             {
                 var type = Type.GetType(typeof(UserControl).Namespace + "." + child.Name.LocalName, true);
                 var childElement = (FrameworkElement)Activator.CreateInstance(type);
+                childElement.Parent = element;
                 element.Children.Add(childElement);
                 Read(child, childElement);
             }
@@ -61,5 +68,36 @@ namespace System.Windows.Controls
     public class Button : FrameworkElement
     {
         public object Content { get; set; }
+    }
+
+    public class ListBox : FrameworkElement
+    {
+        object selectedItem;
+
+        public IEnumerable ItemsSource { get; set; }
+
+        public string DisplayMemberPath { get; set; }
+
+        /// <summary>
+        /// Setting another item, as the user's touch does, raises SelectionChanged.
+        /// </summary>
+        public object SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                if (value == selectedItem)
+                    return;
+                selectedItem = value;
+                if (SelectionChanged != null)
+                    SelectionChanged(this, new SelectionChangedEventArgs());
+            }
+        }
+
+        public event EventHandler<SelectionChangedEventArgs> SelectionChanged;
+    }
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
     }
 }

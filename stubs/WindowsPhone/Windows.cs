@@ -2,6 +2,7 @@
 // elements, with only the members that the library and its apps call.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace System.Windows
 {
@@ -38,9 +39,22 @@ namespace System.Windows
 
     public class FrameworkElement
     {
+        internal FrameworkElement Parent;
         internal readonly List<FrameworkElement> Children = new List<FrameworkElement>();
+        internal readonly List<KeyValuePair<PropertyInfo, string>> Bindings = new List<KeyValuePair<PropertyInfo, string>>();
+        object dataContext;
 
         public string Name { get; set; }
+
+        /// <summary>
+        /// The element's own DataContext, else its parent's. Setting it reads the bindings of this
+        /// element and of those below it again.
+        /// </summary>
+        public object DataContext
+        {
+            get { return dataContext ?? (Parent == null ? null : Parent.DataContext); }
+            set { dataContext = value; Rebind(); }
+        }
 
         public event EventHandler<Input.GestureEventArgs> Tap;
 
@@ -67,6 +81,18 @@ namespace System.Windows
                     return found;
             }
             return null;
+        }
+
+        /// <summary>
+        /// Gives each {Binding Path} property the value of that property of the DataContext.
+        /// </summary>
+        internal void Rebind()
+        {
+            var context = DataContext;
+            foreach (var binding in Bindings)
+                binding.Key.SetValue(this, context == null ? null : context.GetType().GetProperty(binding.Value).GetValue(context));
+            foreach (var child in Children)
+                child.Rebind();
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Microsoft.ISVApps.Common.Controls
         /// </summary>
         ResourceAdapter<string> Res;
 
-        const bool silent = true;
+        const bool rethrowFailures = true;
 
         public ContactActions()
         {
@@ -46,11 +46,11 @@ namespace Microsoft.ISVApps.Common.Controls
         }
 
         /// <summary>
-        /// When p is true, a failure is rethrown to the caller; otherwise it is swallowed and the
+        /// When rethrow is true, a failure is rethrown to the caller; otherwise it is swallowed and the
         /// tap does nothing. Each resource key is read when its action runs, so a missing key only
         /// breaks that action.
         /// </summary>
-        private void PerformTask(ContactAction contactAction, bool p)
+        private void PerformTask(ContactAction contactAction, bool rethrow)
         {
             try
             {
@@ -107,31 +107,31 @@ namespace Microsoft.ISVApps.Common.Controls
             }
             catch (Exception)
             {
-                if (p)
+                if (rethrow)
                     throw;
             }
         }
 
         private void Call(object sender, GestureEventArgs e)
         {
-            // silent is true, so for Call p is true and a failure is rethrown to the tap handler.
-            PerformTask(ContactAction.Call, silent);
+            // A failed call is rethrown to the tap handler.
+            PerformTask(ContactAction.Call, rethrowFailures);
         }
 
         private void Mail(object sender, GestureEventArgs e)
         {
-            // Passing !silent makes p false, so mail, directions and save failures are swallowed.
-            PerformTask(ContactAction.Mail, !silent);
+            // Mail, directions and save swallow their failures.
+            PerformTask(ContactAction.Mail, !rethrowFailures);
         }
 
         private void Maps(object sender, GestureEventArgs e)
         {
-            PerformTask(ContactAction.Directions, !silent);
+            PerformTask(ContactAction.Directions, !rethrowFailures);
         }
 
         private void Save(object sender, GestureEventArgs e)
         {
-            PerformTask(ContactAction.Save, !silent);
+            PerformTask(ContactAction.Save, !rethrowFailures);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Microsoft.Phone.Tasks;
 
 namespace Microsoft.ISVApps.Common.ViewModels

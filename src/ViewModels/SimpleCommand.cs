@@ -55,8 +55,7 @@ namespace Microsoft.ISVApps.Common.ViewModels
         {
             // The cast throws InvalidCastException for a parameter of another type, and
             // NullReferenceException for a null parameter when T is a value type.
-            T param = (T)parameter;
-            ToExecute(param);
+            ToExecute((T)parameter);
         }
     }
 }
